@@ -210,5 +210,23 @@ namespace FPPRINTERLib
         [DispId(187)]
         [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         int DrawRuledLine([In()] int Station, [In(), MarshalAs(UnmanagedType.BStr)] string PositionList, [In()] int LineDirection, [In()] int LineWidth, [In()] int LineStyle, [In()] int LineColor);
+        
+        /// <summary>
+        /// Setting DeviceEnabled returns nothing; its outcome is read back from ResultCode.
+        /// </summary>
+        [DispId(188)]
+        bool DeviceEnabled { [DispId(188)] get; [DispId(188)] set; }
+        
+        /// <summary>
+        /// The result of the last method call or property write.
+        /// </summary>
+        [DispId(189)]
+        int ResultCode { [DispId(189)] get; }
+        
+        /// <summary>
+        /// The code page that printed data is encoded in.
+        /// </summary>
+        [DispId(190)]
+        int CharacterSet { [DispId(190)] get; [DispId(190)] set; }
     }
 }
