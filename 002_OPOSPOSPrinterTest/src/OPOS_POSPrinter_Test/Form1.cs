@@ -229,7 +229,7 @@ namespace OPOS_POSPrinter_Test
                 strText += "ò ó ô õ ù ú ý \n";
                 strText += "Ă ă Đ đ Ĩ ĩ Ũ ũ \n";
                 strText += "Ơ ơ Ư ư\n";
-                strText += "A a Ả ả Ấ ấ Ầ ầ Ẩ ẩ Ẫ ẫ Ậ ậ Ắ ắ \n";
+                strText += "Ạ ạ Ả ả Ấ ấ Ầ ầ Ẩ ẩ Ẫ ẫ Ậ ậ Ắ ắ \n";
                 strText += "Ằ ằ Ẳ ẳ Ẵ ẵ Ặ ặ Ẹ ẹ Ẻ ẻ Ẽ ẽ Ế ế \n";
                 strText += "Ề ề Ể ể Ễ ễ Ệ ệ Ỉ ỉ Ị ị Ọ ọ Ỏ ỏ \n";
                 strText += "Ố ố Ồ ồ Ổ ổ Ỗ ỗ Ộ ộ Ớ ớ Ờ ờ Ở ở \n";
@@ -272,8 +272,8 @@ namespace OPOS_POSPrinter_Test
             foreach (char c in line)
             {
                 byte localCode;
-                // Characters absent from the table, such as ASCII, newlines and unaccented 'A' or
-                // 'a', pass through unchanged, so the sample's plain lines print as typed.
+                // Characters absent from the table, such as ASCII and newlines, pass through
+                // unchanged, so the sample's plain lines print as typed.
                 if (!_dicVietnam.TryGetValue(c, out localCode))
                 {
                     sbBuffer.Append(c);
