@@ -26,7 +26,7 @@ namespace AxFPPRINTERLib
         /// </summary>
         private static readonly Regex cutSequence = new Regex(@"\x1B\|\d*fP");
         
-        private static readonly string deviceList = Path.Combine(Path.GetDirectoryName(typeof(FPPrinterControl).Assembly.Location), "devices.txt");
+        private static readonly string deviceList = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devices.txt");
         
         private string openDevice;
         
