@@ -2,9 +2,6 @@
 
 namespace FPPRINTERLib
 {
-    using System;
-    using System.Runtime.InteropServices;
-    
     
     // One delegate type per event of _DPrinterEvents, with the same parameters; by-reference
     // parameters stay ref so a subscriber's changes flow back to the device.
