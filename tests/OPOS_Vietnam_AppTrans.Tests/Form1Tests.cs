@@ -17,8 +17,7 @@ namespace OPOS_Vietnam_AppTrans.Tests
 {
     /// <summary>
     /// Drives Form1 as its user does, with the stand-in control as the device. Each test runs in
-    /// its own working directory, where the device's .prn output lands. No test may reach a
-    /// MessageBox: it is modal and would hang the run.
+    /// its own working directory, where the device's .prn output lands.
     /// </summary>
     public class Form1Tests : IDisposable
     {
@@ -52,10 +51,33 @@ namespace OPOS_Vietnam_AppTrans.Tests
             return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        static void Click(Form1 form, string button)
+        /// <summary>
+        /// Clicks the button and returns the text of the error box it shows, or null if it shows
+        /// none. The box is modal, so it is closed as soon as its loop goes idle.
+        /// </summary>
+        static string Click(Form1 form, string button)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Field<Button>(form, button), new object[] { EventArgs.Empty });
+            Type boxType = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
+            string shown = null;
+            EventHandler closeBox = (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(open => open.GetType() == boxType).ToList())
+                {
+                    shown = (string)boxType.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    box.Close();
+                }
+            };
+            Application.Idle += closeBox;
+            try
+            {
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(Field<Button>(form, button), new object[] { EventArgs.Empty });
+            }
+            finally
+            {
+                Application.Idle -= closeBox;
+            }
+            return shown;
         }
 
         /// <summary>
@@ -66,7 +88,7 @@ namespace OPOS_Vietnam_AppTrans.Tests
             var form = new Form1();
             printers.Add(Field<AxFPPrinter>(form, "axFPPrinter1"));
             Field<ComboBox>(form, "cmbDeviceName").Text = Device;
-            Click(form, "btnDeviceOpen");
+            Assert.Null(Click(form, "btnDeviceOpen"));
             return form;
         }
 
@@ -101,7 +123,7 @@ namespace OPOS_Vietnam_AppTrans.Tests
         {
             using (var form = OpenedForm())
             {
-                Click(form, "btnTest");
+                Assert.Null(Click(form, "btnTest"));
             }
 
             // Latin-1 keeps every printed byte as the char of the same number.
@@ -122,8 +144,8 @@ namespace OPOS_Vietnam_AppTrans.Tests
         {
             using (var form = OpenedForm())
             {
-                Click(form, "btnDeviceClose");
-                Click(form, "btnTest");
+                Assert.Null(Click(form, "btnDeviceClose"));
+                Assert.Equal("PrintNormal failed:101", Click(form, "btnTest"));
 
                 Assert.False(File.Exists(Device + ".prn"));
                 Assert.Equal((int)ErrorCode.Closed, Field<AxFPPrinter>(form, "axFPPrinter1").ResultCode);
@@ -132,8 +154,15 @@ namespace OPOS_Vietnam_AppTrans.Tests
         }
 
         [Fact]
-        public void ClosingTheWindowReleasesAnEnabledDevice()
+        public void ClosingTheWindowReleasesTheDevice()
         {
+            Form1 form = OpenedForm();
+            // Claimed but not enabled, as when enabling the device fails.
+            Field<AxFPPrinter>(form, "axFPPrinter1").DeviceEnabled = false;
+            form.Dispose();
+
+            AssertDeviceIsFree();
+
             OpenedForm().Dispose();
 
             AssertDeviceIsFree();

@@ -213,6 +213,14 @@ namespace OPOS_POSPrinter_Test
                 // the device last had.
                 this.axFPPrinter1.CharacterSet = 1258;
 
+                if (this.axFPPrinter1.ResultCode != (int)ErrorCode.Success)
+                {
+                    MessageBox.Show("CharacterSet=1258 failed:" +
+                        this.axFPPrinter1.ResultCode, "Error",
+                        MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
+                }
+
                 //Problem 2
                 //The class of FPPrinter doesn't care of Viet Nam national character.
                 //So the class doesn't finish proper process. Thus there should 
@@ -241,10 +249,19 @@ namespace OPOS_POSPrinter_Test
                 string strTextNew = ConvertToVietnam(strText);
 
                 //Device print.
-                this.axFPPrinter1.PrintNormal((int)FPTRConst.FPTR_S_RECEIPT, strTextNew);
+                int iResult = this.axFPPrinter1.PrintNormal((int)FPTRConst.FPTR_S_RECEIPT, strTextNew);
 
-                //Cut.
-                this.axFPPrinter1.PrintNormal((int)FPTRConst.FPTR_S_RECEIPT, "\x1B|100fP");
+                if (iResult == (int)ErrorCode.Success)
+                {
+                    //Cut.
+                    iResult = this.axFPPrinter1.PrintNormal((int)FPTRConst.FPTR_S_RECEIPT, "\x1B|100fP");
+                }
+
+                if (iResult != (int)ErrorCode.Success)
+                {
+                    MessageBox.Show("PrintNormal failed:" + iResult, "Error",
+                        MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
             }
             catch (Exception ex)
             {
@@ -300,9 +317,9 @@ namespace OPOS_POSPrinter_Test
         {
             if( disposing )
             {
-                // The device is shut down on form disposal only if it is still enabled; a device
-                // that was opened or claimed but never enabled is left as is.
-                if (this.axFPPrinter1 != null && this.axFPPrinter1.DeviceEnabled)
+                // The device is shut down on form disposal whether or not it was enabled, so a
+                // device that was opened or claimed but never enabled is not left locked either.
+                if (this.axFPPrinter1 != null)
                 {
                     this.axFPPrinter1.DeviceEnabled = false;
                     this.axFPPrinter1.Release();
