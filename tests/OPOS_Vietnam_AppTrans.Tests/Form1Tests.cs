@@ -140,6 +140,21 @@ namespace OPOS_Vietnam_AppTrans.Tests
         }
 
         [Fact]
+        public void DeviceOpenClosesTheDeviceWhenTheClaimFails()
+        {
+            using (var other = OpenedForm())
+            using (var form = new Form1())
+            {
+                printers.Add(Field<AxFPPrinter>(form, "axFPPrinter1"));
+                Field<ComboBox>(form, "cmbDeviceName").Text = Device;
+                Assert.Equal("Claim failed:112", Click(form, "btnDeviceOpen"));
+
+                Assert.Null(Click(other, "btnDeviceClose"));
+                Assert.Null(Click(form, "btnDeviceOpen"));
+            }
+        }
+
+        [Fact]
         public void DeviceCloseReleasesAndClosesTheDevice()
         {
             using (var form = OpenedForm())

@@ -120,6 +120,7 @@ namespace OPOS_POSPrinter_Test
                     {
                         MessageBox.Show("Claim failed:" + iResult, "Error",
                             MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        this.axFPPrinter1.Close();
                     }
                 }
 
