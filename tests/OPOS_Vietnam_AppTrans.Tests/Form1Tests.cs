@@ -81,13 +81,22 @@ namespace OPOS_Vietnam_AppTrans.Tests
         }
 
         /// <summary>
-        /// A new Form1 with Device chosen and DeviceOpen clicked.
+        /// A new Form1 with Device chosen.
         /// </summary>
-        Form1 OpenedForm()
+        Form1 ChosenForm()
         {
             var form = new Form1();
             printers.Add(Field<AxFPPrinter>(form, "axFPPrinter1"));
             Field<ComboBox>(form, "cmbDeviceName").Text = Device;
+            return form;
+        }
+
+        /// <summary>
+        /// A new Form1 with Device chosen and DeviceOpen clicked.
+        /// </summary>
+        Form1 OpenedForm()
+        {
+            Form1 form = ChosenForm();
             Assert.Null(Click(form, "btnDeviceOpen"));
             return form;
         }
@@ -143,10 +152,8 @@ namespace OPOS_Vietnam_AppTrans.Tests
         public void DeviceOpenClosesTheDeviceWhenTheClaimFails()
         {
             using (var other = OpenedForm())
-            using (var form = new Form1())
+            using (var form = ChosenForm())
             {
-                printers.Add(Field<AxFPPrinter>(form, "axFPPrinter1"));
-                Field<ComboBox>(form, "cmbDeviceName").Text = Device;
                 Assert.Equal("Claim failed:112", Click(form, "btnDeviceOpen"));
 
                 Assert.Null(Click(other, "btnDeviceClose"));
