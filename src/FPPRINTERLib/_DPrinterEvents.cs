@@ -44,37 +44,39 @@ namespace FPPRINTERLib
         /// Each handler forwards only when a delegate is attached, so an event with no subscriber
         /// is dropped rather than raising a null reference.
         /// </summary>
-        public void DirectIOEvent(int a, ref int b, ref string c)
+        public void DirectIOEvent(int EventNumber, ref int pData, ref string pString)
         {
             if (m_DirectIOEventDelegate != null)
             {
-                // b and c are by reference, so changes a subscriber makes flow back to the device.
-                this.m_DirectIOEventDelegate(a, ref b, ref c);
+                // pData and pString are by reference, so changes a subscriber makes flow back to the
+                // device.
+                this.m_DirectIOEventDelegate(EventNumber, ref pData, ref pString);
             }
         }
         
-        public void ErrorEvent(int a, int b, int c, ref int d)
+        public void ErrorEvent(int ResultCode, int ResultCodeExtended, int ErrorLocus, ref int pErrorResponse)
         {
             if (m_ErrorEventDelegate != null)
             {
-                // A subscriber may set d to choose the error response returned to the device.
-                this.m_ErrorEventDelegate(a, b, c, ref d);
+                // A subscriber may set pErrorResponse to choose the error response returned to the
+                // device.
+                this.m_ErrorEventDelegate(ResultCode, ResultCodeExtended, ErrorLocus, ref pErrorResponse);
             }
         }
         
-        public void OutputCompleteEvent(int a)
+        public void OutputCompleteEvent(int OutputID)
         {
             if (m_OutputCompleteEventDelegate != null)
             {
-                this.m_OutputCompleteEventDelegate(a);
+                this.m_OutputCompleteEventDelegate(OutputID);
             }
         }
         
-        public void StatusUpdateEvent(int a)
+        public void StatusUpdateEvent(int Data)
         {
             if (m_StatusUpdateEventDelegate != null)
             {
-                this.m_StatusUpdateEventDelegate(a);
+                this.m_StatusUpdateEventDelegate(Data);
             }
         }
         
