@@ -11,9 +11,9 @@ namespace FPPRINTERLib
     /// The interface is dispatch-only, so calls bind by DispId at run time; renaming a member is
     /// harmless, but changing a DispId or parameter order breaks the call silently.
     /// </summary>
-    [TypeLibType(((short)(4112)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
     [Guid("8F8C9F79-5781-4274-B5FF-D26FEF5ECF49")]
-    [InterfaceType(((short)(2)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComImport()]
     public interface _DPrinter
     {

@@ -11,9 +11,9 @@ namespace FPPRINTERLib
     /// DispIds 1 to 4 are what the device fires on; the sink below must keep these numbers for
     /// events to arrive.
     /// </summary>
-    [TypeLibType(((short)(4096)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("F3846FFB-934B-4488-85DB-ED0D90010A41")]
-    [InterfaceType(((short)(2)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComImport()]
     public interface _DPrinterEvents
     {
