@@ -302,8 +302,7 @@ namespace OPOS_POSPrinter_Test
                 // the printer's local code; the driver's own encoding then turns it back into that
                 // byte. Example: 'ạ' maps to 0xB9, which is decoded here and later sent to the
                 // printer as 0xB9.
-                var cvtText = _encVietnam.GetString(new[] { localCode });
-                sbBuffer.Append(cvtText);
+                sbBuffer.Append(_encVietnam.GetString(new[] { localCode }));
             }
 
             return sbBuffer.ToString();
